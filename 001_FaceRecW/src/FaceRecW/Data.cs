@@ -1,0 +1,12 @@
+namespace FaceRecW
+{
+	/// <summary>
+	/// Empty placeholder type with no members.
+	/// </summary>
+	class Data
+	{
+		public Data()
+		{
+		}
+	}
+}
