@@ -31,7 +31,7 @@ public class FacesModel
     public FacesModel(string baseDir)
     {
         _baseDirReal = baseDir + "\\";
-        _userPicFile = _baseDirReal + "UserPic.xml";
+        _userPicFile = _baseDirReal + "userpic.xml";
         _newPictures = _baseDirReal + "NewPictures\\";
     }
 

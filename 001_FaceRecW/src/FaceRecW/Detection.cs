@@ -35,7 +35,7 @@ namespace FaceRecW
 			// GetNames writes into these strings in place, so each is pre-filled to 250 characters
 			// to give the native side room; a name longer than that cannot be returned whole.
 			int size = 20;
-			String[] names = new String[size];
+			System.Text.StringBuilder[] names = new System.Text.StringBuilder[size];
 			String name2 = "0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
@@ -46,7 +46,7 @@ namespace FaceRecW
 				"0123456789" + "0123456789" + "0123456789" +
 				"0123456789";
 			for (int i = 0; i < size; i++)
-				names[i] = name2;
+				names[i] = new System.Text.StringBuilder(name2);
 
 			Log.WriteLine("LoadNames: calling GetNames");
 			// The native count replaces the slot count, so only the first size entries are kept;
@@ -58,7 +58,7 @@ namespace FaceRecW
 			// native face base is reinitialised.
 			_namesRecognition = new String[size];
 			for (int i = 0; i < size; i++)
-				_namesRecognition[i] = names[i];
+				_namesRecognition[i] = names[i].ToString();
 		}
 		public Face[] Detect(String filename)
 		{
@@ -319,7 +319,7 @@ namespace FaceRecW
 			return tempDir + @"tempbase\";
 		}
 		[DllImport("detect.dll")]
-		static extern int GetNames([In, Out]String[] names, int size);
+		static extern int GetNames([In, Out]System.Text.StringBuilder[] names, int size);
 		String _dataDir = @"c:\temp\images";
 
 		[DllImport("detect.dll")]

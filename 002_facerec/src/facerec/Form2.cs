@@ -245,7 +245,7 @@ namespace facerec
             {
             }
 
-            Log.Init(_dataDir);
+            Log.Init(_dataDir + "\\log.txt");
 
             Log.WriteLine("data dir = " + _dataDir);
 
@@ -1333,8 +1333,9 @@ namespace facerec
 
         private void Form2_Shown(object sender, EventArgs e)
         {
-            // These modal dialogs run in order: updates, then the first-run wizard, then the
-            // folder prompt when no folder is set.
+            // These modal dialogs run in order: the trial check, updates, then the first-run
+            // wizard, then the folder prompt when no folder is set.
+            if (!CheckLicense()) return;
             CheckUpdates();
             ConfigurationWizard();
 
