@@ -181,7 +181,7 @@ namespace PhotoTag.Tests
 
             ListView faces = Get<ListView>(form, "listViewFaces");
             Assert.Equal(new Size(50, 50), faces.LargeImageList.ImageSize);
-            Assert.Equal(1, faces.LargeImageList.Images.Count);
+            Assert.Single(faces.LargeImageList.Images);
             form.Close();
         }
 

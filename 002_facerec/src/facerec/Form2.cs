@@ -1406,7 +1406,7 @@ namespace facerec
         private void helpToolStripMenuItem2_Click(object sender, EventArgs e)
         {
             Log.WriteLine("help");
-            Process.Start("http://www.phototagger.example/help/v1/Help.htm");
+            Process.Start("xdg-open", "http://www.phototagger.example/help/v1/Help.htm");
         }
 
         private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -1432,7 +1432,7 @@ namespace facerec
 
         private void feedbackToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.phototagger.example/feedback.htm");
+            Process.Start("xdg-open", "http://www.phototagger.example/feedback.htm");
         }
 
         private void splitContainer2_Panel1_Paint(object sender, PaintEventArgs e)
