@@ -126,14 +126,14 @@ namespace PhotoTag.Tests
             ListView faces = Get<ListView>(form, "listViewFaces");
             TypeTag(form, 1, "bob");
 
-            // the name panel lists every known person; a click on one tags the face
+            // the name panel lists every known person; a click on one (Mono commits the selection) tags the face
             faces.Items[0].Selected = true;
             ComboBox names = Get<ComboBox>(form, "comboBoxNames");
             Assert.True(Get<Panel>(form, "panelSelectPerson").Visible);
             Assert.Contains("bob", names.Items.Cast<object>());
             names.Items.Add("?anna");
             names.SelectedItem = "?anna";
-            Call(form, "comboBoxNames_MouseClick", names, null);
+            Call(names, "OnSelectionChangeCommitted", EventArgs.Empty);
             Assert.Equal("anna", faces.Items[0].Text);
             Assert.True(File.Exists(Path.Combine(photos, "img.anna.jpg")));
 
@@ -141,7 +141,7 @@ namespace PhotoTag.Tests
             faces.Items[0].Selected = true;
             names.SelectedItem = "bob";
             List<Form> question = Answer(DialogResult.OK);
-            Call(form, "comboBoxNames_MouseClick", names, null);
+            Call(names, "OnSelectionChangeCommitted", EventArgs.Empty);
             Assert.Equal("Warning", question.Single().Text);
             Assert.True(File.Exists(Path.Combine(photos, "img.bob.jpg")));
             Assert.False(File.Exists(Path.Combine(photos, "img.anna.jpg")));

@@ -455,6 +455,7 @@ namespace facerec
             this.comboBoxNames.TabIndex = 5;
             this.comboBoxNames.Text = "[Type name or select below]";
             this.comboBoxNames.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxNames_MouseClick);
+            this.comboBoxNames.SelectionChangeCommitted += delegate { this.comboBoxNames_MouseClick(this.comboBoxNames, null); };
             this.comboBoxNames.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.comboBoxNames_PreviewKeyDown);
             // 
             // button4
