@@ -87,6 +87,8 @@ namespace PhotoTag.Tests
             Assert.True(File.Exists(Path.Combine(photos, "img.eileen.jpg")));
             Assert.False(File.Exists(photo));
             Assert.Equal("Tagged: 1", Get<ToolStripStatusLabel>(form, "toolStripStatusTagCount").Text);
+            using (StreamReader log = new StreamReader(new FileStream(Path.Combine(dataDir, "log.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                Assert.Contains("TagPerson: eileen", log.ReadToEnd());
 
             // the summary lists the tag; its exit closes the program
             List<Form> done = Answer(DialogResult.Abort);

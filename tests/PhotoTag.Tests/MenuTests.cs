@@ -75,15 +75,22 @@ namespace PhotoTag.Tests
             Settings();
             Properties.Settings.Default.L3 = new DateTime(0);
             Form2 form = new Form2();
-            Assert.True((bool)Call(form, "CheckLicense"));
+            List<Form> prompt = Answer(DialogResult.Cancel);
+            form.Show();
+            WaitFor(() => prompt.Count == 1 && !prompt[0].Visible);
+            Assert.IsNotType<FormRegister>(prompt[0]);
             Assert.True((DateTime.Now - Properties.Settings.Default.L3).TotalMinutes < 1);
 
             Properties.Settings.Default.L3 = DateTime.Now.AddDays(-29);
             Assert.True((bool)Call(form, "CheckLicense"));
+            form.Close();
 
+            // past the trial the start stops at the registration dialog and the program closes
             Properties.Settings.Default.L3 = DateTime.Now.AddDays(-31);
+            Form2 late = new Form2();
             List<Form> register = Answer(DialogResult.Cancel);
-            Assert.False((bool)Call(form, "CheckLicense"));
+            late.Show();
+            WaitFor(() => late.IsDisposed);
             Assert.IsType<FormRegister>(register.Single());
 
             // the registration dialog takes no key
@@ -107,6 +114,7 @@ namespace PhotoTag.Tests
 
             Properties.Settings.Default.Reload();
             Assert.True(Properties.Settings.Default.IPTCTag);
+            Assert.Equal(0u, Properties.Settings.Default.L1 + uint.Parse(Properties.Settings.Default.L2));
         }
 
         [Fact]
