@@ -14,14 +14,19 @@ namespace PhotoTag.Tests
     public class MenuTests
     {
         [Fact]
-        public void SettingsAreSavedOnOkAndKeptOnCancel()
+        public void SettingsShowTheWizardsChoiceAreSavedOnOkAndKeptOnCancel()
         {
             Settings();
             Form2 form = new Form2();
 
-            Answer(DialogResult.OK, f => ((CheckBox)f.Controls["checkBoxFileName"]).Checked = true);
+            // the first-run wizard runs after Form2 made its settings dialog
+            Properties.Settings.Default.FirstTime = 1;
+            Answer(DialogResult.Cancel, f => { ((CheckBox)f.Controls["checkBoxFileName"]).Checked = true; Click(f, "buttonFinish_Click"); });
+            Call(form, "ConfigurationWizard");
+            Answer(DialogResult.OK, f => ((CheckBox)f.Controls["checkBoxIPTC"]).Checked = true);
             Click(form, "settingsToolStripMenuItem1_Click");
             Properties.Settings.Default.Reload();
+            Assert.True(Properties.Settings.Default.IPTCTag);
             Assert.True(Properties.Settings.Default.FileNameTag);
 
             List<Form> again = Answer(DialogResult.Cancel, f => ((CheckBox)f.Controls["checkBoxFileName"]).Checked = false);

@@ -5,7 +5,8 @@ namespace PhotoTag
 {
     /// <summary>
     /// The Settings menu's dialog. Form2 keeps one instance and shows it again and again, so the
-    /// boxes are reloaded from the settings whenever the dialog closes without OK.
+    /// boxes are reloaded from the settings each time it is shown (the first-run wizard may have
+    /// changed them since) and whenever the dialog closes without OK.
     /// </summary>
     public partial class FormSettings : Form
     {
@@ -13,6 +14,13 @@ namespace PhotoTag
         {
             InitializeComponent();
             LoadValues();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible)
+                LoadValues();
+            base.OnVisibleChanged(e);
         }
 
         private void LoadValues()
