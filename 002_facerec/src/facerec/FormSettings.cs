@@ -13,7 +13,6 @@ namespace PhotoTag
         public FormSettings()
         {
             InitializeComponent();
-            LoadValues();
         }
 
         protected override void OnVisibleChanged(EventArgs e)
