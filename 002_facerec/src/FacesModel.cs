@@ -103,11 +103,14 @@ public class FacesModel
     private string RemoveIlligalChars(string name)
     {
         string removbed = name.Replace('"', '_');
+        foreach (char c in "\\/:*?<>|")
+            removbed = removbed.Replace(c, '_');
         return removbed;
     }
     private void addNewFace(string newFace, string newName)
     {
-        // Double quotes are replaced because the name becomes a folder name.
+        // Characters that a Windows file name cannot hold are replaced because the name becomes a
+        // folder name.
         newName = RemoveIlligalChars(newName);
         //copy the file
         string dest = _newPictures + newName + "\\";

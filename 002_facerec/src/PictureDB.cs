@@ -124,11 +124,16 @@ public class PictureDB
         //Open the file for reading
         FileStream _FileStream = new FileStream(_FileName, FileMode.Open);
 
-        //Deserialize the database
-        album = (PhotoTag.WebServicePhotoTag.DBAlbum)_XmlSerializer.Deserialize(_FileStream);
-
-        //Release all resources
-        _FileStream.Close();
+        try
+        {
+            //Deserialize the database
+            album = (PhotoTag.WebServicePhotoTag.DBAlbum)_XmlSerializer.Deserialize(_FileStream);
+        }
+        finally
+        {
+            //Release all resources
+            _FileStream.Close();
+        }
     }
 
     //ReadDB
@@ -196,14 +201,20 @@ public class PictureDB
             return;
         }
 
-        // Only pictures whose file name is not yet in the album are added; faces of a picture
-        // already present are not merged.
+        // A picture whose file name is not yet in the album is added; the faces of a picture
+        // already present are appended to that picture's faces.
         foreach (DBPicture picture in newAlbum.pictures)
         {
             DBPicture tmp = FindPicture(picture.FileName);
             if(tmp == null)
             {
                 AddEntry(picture);
+            }
+            else
+            {
+                int count = tmp.faces.Length;
+                Array.Resize(ref tmp.faces, count + picture.faces.Length);
+                picture.faces.CopyTo(tmp.faces, count);
             }
         }
     }

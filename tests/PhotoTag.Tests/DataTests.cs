@@ -17,7 +17,7 @@ namespace PhotoTag.Tests
         }
 
         [Fact]
-        public void PictureDBWritesReadsAndMergesOnlyNewPictures()
+        public void PictureDBWritesReadsAndMergesFacesByPicture()
         {
             string file = Path.Combine(TempDir(), "userpic.xml");
             PictureDB db = new PictureDB(file);
@@ -37,9 +37,11 @@ namespace PhotoTag.Tests
             other.InitDb();
             other.AddEntry("p2", "fx", Person("carl"));
             other.AddEntry("p3", "f3", Person("dan"));
+            other.AddEntry("p3", "f4", Person("eve"));
             back.MergeAlbum(other.album);
             Assert.Equal(new[] { "p1", "p2", "p3" }, back.album.pictures.Select(p => p.FileName));
-            Assert.Null(back.FindFace("p2", "fx"));
+            Assert.Equal("carl", back.FindFace("p2", "fx").persons[0].name);
+            Assert.Equal(new[] { "f3", "f4" }, back.FindPicture("p3").faces.Select(f => f.filename));
 
             PictureDB missing = new PictureDB(Path.Combine(TempDir(), "none.xml"));
             missing.ReadDB();

@@ -62,6 +62,16 @@ namespace PhotoTag.Tests
             Click(form, "buttonNext_Click");
             Assert.IsType<FormEndOfFolder>(end.Single());
 
+            // a click on the photo range shows the next page too, and on the last page does nothing
+            Call(form, "LoadPhotos", photos);
+            WaitForFaces(form);
+            Click(form, "toolStripStatusLabel1_Click");
+            WaitForFaces(form);
+            Assert.Equal("photos: 5 - 7 of 7", Get<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
+            Assert.Equal(2, faces.Items.Count);
+            Click(form, "toolStripStatusLabel1_Click");
+            Assert.Equal(5, Get<int>(form, "index"));
+
             string blank = TempDir();
             Photo(blank, "empty", "blank");
             Call(form, "LoadPhotos", blank);
@@ -134,16 +144,26 @@ namespace PhotoTag.Tests
             Assert.True(Get<Panel>(form, "panelSelectPerson").Visible);
             Assert.Contains("bob", names.Items.Cast<object>());
             names.Items.Add("?anna");
+            names.Items.Add("{~~~~~~~~~~~~~~~~~");
+            // the separator row under the suggestions names nobody: a click on it, or OK, tags nothing
+            names.SelectedItem = "{~~~~~~~~~~~~~~~~~";
+            Call(names, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Click(form, "button1_Click");
+            Assert.Equal("Who is this?", faces.Items[0].Text);
+            Assert.True(Get<Panel>(form, "panelSelectPerson").Visible);
             names.SelectedItem = "?anna";
             Call(names, "OnSelectionChangeCommitted", EventArgs.Empty);
             Assert.Equal("anna", faces.Items[0].Text);
             Assert.True(File.Exists(Path.Combine(photos, "img.anna.jpg")));
 
-            // a retag asks first, then the old file-name tag gives way to the new one
+            // a retag asks first, then the old file-name tag gives way to the new one; a suggestion
+            // highlighted with the arrow keys and OK tags without its '?'
             faces.Items[0].Selected = true;
-            names.SelectedItem = "bob";
+            names.Items.Add("?bob");
+            names.SelectedItem = "?bob";
             List<Form> question = Answer(DialogResult.OK);
-            Call(names, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Click(form, "button1_Click");
+            Assert.Equal("bob", faces.Items[0].Text);
             Assert.Equal("Warning", question.Single().Text);
             Assert.True(File.Exists(Path.Combine(photos, "img.bob.jpg")));
             Assert.False(File.Exists(Path.Combine(photos, "img.anna.jpg")));

@@ -180,7 +180,8 @@ namespace facerec
             SimilarList.Add(similar);
 
             Bitmap image = new Bitmap(face.filename);
-            FacesImages.Images.Add(image);
+            FacesImages.Images.Add(new Bitmap(image));
+            image.Dispose();
 
             FacePhoto.Add(FaceNum, PhotoNum);
 
@@ -373,8 +374,8 @@ namespace facerec
             FaceRecW.Detection.Person[] people = _detection.GetFaces();
             comboBoxNames.Items.Clear();
 
-            // Suggested names get a '?' prefix and are followed by a separator row.
-            // comboBoxNames_MouseClick strips the '?' before tagging.
+            // Suggested names get a '?' prefix and are followed by a separator row. Each way of
+            // tagging strips the '?' and tags nothing for the separator row.
             if (recongized.Length > 0)
             {
                 Log.Info("recognized " + recongized.Length);
@@ -464,7 +465,7 @@ namespace facerec
             SelectPhoto(null);
         }
 
-        public void SelectPhotoInvoke()
+        public void SelectPhotoInvoke(int selectedPhoto)
         {
             if (selectedPhoto < photosPictures.Length && selectedPhoto >= 0)
             {
@@ -507,7 +508,7 @@ namespace facerec
             for (int i = index; i < IndexEnd; i++)
             {
                 selectedPhoto = i - index;
-                BeginInvoke(new InvokeDelegate(SelectPhotoInvoke));
+                BeginInvoke(new Action<int>(SelectPhotoInvoke), selectedPhoto);
 
                 string PhotoName = PhotoList[i];
 
@@ -622,6 +623,8 @@ namespace facerec
 
 
                     photosPictures[i - start].Visible = true;
+                    if (photosPictures[i - start].Image != null)
+                        photosPictures[i - start].Image.Dispose();
                     photosPictures[i - start].Image = resizedImage;
 
                     Log.Info("after 2.5");
@@ -658,6 +661,8 @@ namespace facerec
                 for (i = end; i < start + PhotoWindowSize; i++)
                 {
                     Log.Info("erasing: i = " + i);
+                    if (photosPictures[i - start].Image != null)
+                        photosPictures[i - start].Image.Dispose();
                     photosPictures[i - start].Image = null;
                     photosPictures[i - start].Visible = false;
  
@@ -892,7 +897,8 @@ namespace facerec
 
             string filename = GetPhoto(faceIndex);
 
-            if (tag.Length <= 0)
+            // A face tagged again with its own name keeps its one tag.
+            if (tag.Length <= 0 || FaceTags[faceIndex] == tag)
             {
                 return;
             }
@@ -1063,6 +1069,7 @@ namespace facerec
             psi.WindowStyle = ProcessWindowStyle.Hidden;
 			Process modifyXmp = Process.Start(psi);
 			modifyXmp.WaitForExit();
+			modifyXmp.Close();
         }
 
         private void IPTCAddKeywordMy(string filename, string p)
@@ -1075,6 +1082,7 @@ namespace facerec
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             Process modifyXmp = Process.Start(psi);
             modifyXmp.WaitForExit();
+            modifyXmp.Close();
       }
 
         /// <summary>
@@ -1105,7 +1113,7 @@ namespace facerec
         private void TagFromText()
         {
             Log.WriteLine("TagFromText");
-            string tag = comboBoxNames.Text;
+            string tag = comboBoxNames.Text.TrimStart('?');
 
             if (tag.Length <= 0)
             {
@@ -1145,7 +1153,11 @@ namespace facerec
             if ((listViewFaces.SelectedItems.Count > 0) && (comboBoxNames.SelectedIndex >= 0))
             {
                 int index = listViewFaces.SelectedItems[0].Index;
-                string tag = comboBoxNames.SelectedItem.ToString();
+                string tag = comboBoxNames.SelectedItem.ToString().TrimStart('?');
+                if (tag[0] == '{')
+                {
+                    return;
+                }
                 TagPerson(tag, index);
                 listViewFaces.SelectedItems[0].Text = tag;
             }
@@ -1176,6 +1188,10 @@ namespace facerec
             {
                 int index = listViewFaces.SelectedItems[0].Index;
                 string tag = comboBoxNames.SelectedItem.ToString();
+                if (tag[0] == '{')
+                {
+                    return;
+                }
                 if (tag[0] == '?')
                 {
                     tag = tag.Substring(1);
@@ -1193,7 +1209,7 @@ namespace facerec
 
         private void comboBoxNames_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyValue == (int)Keys.Enter && comboBoxNames.Text.Length > 0 && comboBoxNames.Text[0] != '[' && panelSelectPerson.Visible == true)
+            if (e.KeyValue == (int)Keys.Enter && comboBoxNames.Text.Length > 0 && comboBoxNames.Text[0] != '[' && comboBoxNames.Text[0] != '{' && panelSelectPerson.Visible == true)
             {
                 TagFromText();
                 panelSelectPerson.Visible = false;
@@ -1442,9 +1458,15 @@ namespace facerec
 
         private void toolStripStatusLabel1_Click(object sender, EventArgs e)
         {
-            // next page
+            // next page, as Next does; while a page loads, or on the last page, the click does
+            // nothing
 
             Log.WriteLine("next page" + index);
+
+            if (curViewState != ViewStates.DisplayPhotos || index + PhotoWindowSize >= PhotoList.Count)
+            {
+                return;
+            }
 
             index += PhotoWindowSize;
 
@@ -1454,6 +1476,10 @@ namespace facerec
                 Log.WriteLine("out of index");
                 return;
             }
+
+            UpdatePhotoView();
+
+            StartFaceDetectionProc();
         }
 
         private struct PhotoTagData
