@@ -294,9 +294,15 @@ namespace FaceRecW
 			settings.DtdProcessing = DtdProcessing.Ignore;
 			settings.XmlResolver = null;
 			XmlReader reader = XmlReader.Create(fs, settings);
-			people = (Person[])sz.Deserialize(reader);
-			reader.Close();
-			fs.Close();
+			try
+			{
+				people = (Person[])sz.Deserialize(reader);
+			}
+			finally
+			{
+				reader.Close();
+				fs.Close();
+			}
 			Log.WriteLine("readdb");
 			foreach (Person per in people)
 			{
