@@ -19,7 +19,7 @@ using System;
 		{
 			// There are 10,000,000 ticks per second; the result is truncated, so 1.9 s gives 1.
 			// Stop must be called first, or stopTime is MinValue and the result is negative.
-			long seconds = (stopTime.Ticks - startTime.Ticks) / 10000000;
+			long seconds = (stopTime.Ticks - startTime.Ticks) / TimeSpan.TicksPerSecond;
 			return seconds;
 		}
 	}

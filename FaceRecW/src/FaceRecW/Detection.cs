@@ -36,7 +36,7 @@ namespace FaceRecW
 			// to give the native side room; a name longer than that cannot be returned whole.
 			int size = 20;
 			System.Text.StringBuilder[] names = new System.Text.StringBuilder[size];
-			String name2 = "0123456789" + "0123456789" + "0123456789" +
+			String filler = "0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
@@ -46,7 +46,7 @@ namespace FaceRecW
 				"0123456789" + "0123456789" + "0123456789" +
 				"0123456789";
 			for (int i = 0; i < size; i++)
-				names[i] = new System.Text.StringBuilder(name2);
+				names[i] = new System.Text.StringBuilder(filler);
 
 			Log.WriteLine("LoadNames: calling GetNames");
 			// The native count replaces the slot count, so only the first size entries are kept;
@@ -67,7 +67,7 @@ namespace FaceRecW
 			Face[] faces = new Face[8];
 			// The 250-character filler reserves room in each marshalled filename field, which is
 			// fixed at 260 characters in Face.
-			String filename2 = "0123456789" + "0123456789" + "0123456789" +
+			String filler = "0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
@@ -79,7 +79,7 @@ namespace FaceRecW
 			for (int i = 0; i < 8; i++)
 			{
 				faces[i] = new Face();
-				faces[i].filename = filename2;
+				faces[i].filename = filler;
 				faces[i].fixedFilename = "hello world";
 			}
 			Log.WriteLine("Detect: calling fixred");
@@ -101,7 +101,7 @@ namespace FaceRecW
 		{
 			Face[] faces = new Face[8];
 			FaceDataEx[] faceDataEx = new FaceDataEx[8];
-			String filename2 = "0123456789" + "0123456789" + "0123456789" +
+			String filler = "0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
 				"0123456789" + "0123456789" + "0123456789" +
@@ -113,7 +113,7 @@ namespace FaceRecW
 			for (int i = 0; i < 8; i++)
 			{
 				faces[i] = new Face();
-				faces[i].filename = filename2;
+				faces[i].filename = filler;
 				faces[i].fixedFilename = "hello world";
 				// FaceDataEx is a struct, so the array already holds zeroed elements; this only
 				// touches a field.
@@ -136,20 +136,20 @@ namespace FaceRecW
 		static extern int Recognize(ref Face face, [In, Out] int[] st, [In, Out] float[] marks, int size);
 		public String[] RecognizeFace(Face face)
 		{
-			int[] indexs = new int[8];
+			int[] indexes = new int[8];
 			float[] marks = new float[8];
 
 			Log.WriteLine("RecognizeFace: calling Recognize");
 			// Up to 8 candidates are returned, each with a score in marks, which this method
 			// drops.
-			int count = Recognize(ref face, indexs, marks, 8);
+			int count = Recognize(ref face, indexes, marks, 8);
 			Log.WriteLine("RecognizeFace: finished Recognize: " + count);
 
 			String[] names = new string[count];
 			for (int i = 0; i < count; ++i)
 			{
 				// An index at or beyond the count from GetNames throws IndexOutOfRangeException.
-				names[i] = _namesRecognition[indexs[i]];
+				names[i] = _namesRecognition[indexes[i]];
 			}
 			return names;
 		}
@@ -193,7 +193,7 @@ namespace FaceRecW
 			// list.
 			return peopleList.Count - 1;
 		}
-		const int MaxFilenameRereies = 100;
+		const int MaxFilenameRetries = 100;
 		private String SaveThumb(String name, String orgFilename)
 		{
 			// The thumbs folder must already exist, or File.Copy throws.
@@ -208,9 +208,9 @@ namespace FaceRecW
 					destFilename = _dataDir + @"\thumbs\" + name + i.ToString() + ".jpg";
 					++i;
 				}
-				while(i<MaxFilenameRereies && File.Exists(destFilename));
+				while(i<MaxFilenameRetries && File.Exists(destFilename));
 
-				if (i == MaxFilenameRereies)
+				if (i == MaxFilenameRetries)
 				{
 					destFilename = _dataDir + @"\thumbs\" + name + DateTime.Now.Ticks.ToString() +".jpg";
 				}
