@@ -100,18 +100,18 @@ public class FacesModel
         }
         db.WriteDB();
     }
-    private string RemoveIlligalChars(string name)
+    private string RemoveIllegalChars(string name)
     {
-        string removbed = name.Replace('"', '_');
+        string removed = name.Replace('"', '_');
         foreach (char c in "\\/:*?<>|")
-            removbed = removbed.Replace(c, '_');
-        return removbed;
+            removed = removed.Replace(c, '_');
+        return removed;
     }
     private void addNewFace(string newFace, string newName)
     {
         // Characters that a Windows file name cannot hold are replaced because the name becomes a
         // folder name.
-        newName = RemoveIlligalChars(newName);
+        newName = RemoveIllegalChars(newName);
         //copy the file
         string dest = _newPictures + newName + "\\";
         if (!Directory.Exists(dest))
@@ -211,7 +211,6 @@ public class FacesModel
     }
     public void BuildModels()
     {
-        SortedList<string, PersonEntry> newPersonList = new SortedList<string, PersonEntry>();
         LoadUserPics();
 
         SortedList<string, PersonEntry> temp = new SortedList<string, PersonEntry>();

@@ -127,7 +127,7 @@ public class PictureDB
         try
         {
             //Deserialize the database
-            album = (PhotoTag.WebServicePhotoTag.DBAlbum)_XmlSerializer.Deserialize(_FileStream);
+            album = (DBAlbum)_XmlSerializer.Deserialize(_FileStream);
         }
         finally
         {
