@@ -49,7 +49,7 @@ namespace facerec
             this.button1 = new System.Windows.Forms.Button();
             this.imageListPeople = new System.Windows.Forms.ImageList(this.components);
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.testToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.selectFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.trainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.settingsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.feedbackToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -506,7 +506,7 @@ namespace facerec
             this.menuStrip1.BackColor = System.Drawing.Color.LightSeaGreen;
             this.menuStrip1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.testToolStripMenuItem1,
+            this.selectFolderToolStripMenuItem,
             this.trainToolStripMenuItem,
             this.settingsToolStripMenuItem1,
             this.feedbackToolStripMenuItem,
@@ -518,15 +518,15 @@ namespace facerec
             this.menuStrip1.TabIndex = 12;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // testToolStripMenuItem1
+            // selectFolderToolStripMenuItem
             // 
-            this.testToolStripMenuItem1.BackgroundImage = global::PhotoTag.Properties.Resources.back;
-            this.testToolStripMenuItem1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.testToolStripMenuItem1.Margin = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.testToolStripMenuItem1.Name = "testToolStripMenuItem1";
-            this.testToolStripMenuItem1.Size = new System.Drawing.Size(92, 20);
-            this.testToolStripMenuItem1.Text = "&Select folder";
-            this.testToolStripMenuItem1.Click += new System.EventHandler(this.testToolStripMenuItem1_Click);
+            this.selectFolderToolStripMenuItem.BackgroundImage = global::PhotoTag.Properties.Resources.back;
+            this.selectFolderToolStripMenuItem.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.selectFolderToolStripMenuItem.Margin = new System.Windows.Forms.Padding(10, 0, 0, 0);
+            this.selectFolderToolStripMenuItem.Name = "selectFolderToolStripMenuItem";
+            this.selectFolderToolStripMenuItem.Size = new System.Drawing.Size(92, 20);
+            this.selectFolderToolStripMenuItem.Text = "&Select folder";
+            this.selectFolderToolStripMenuItem.Click += new System.EventHandler(this.selectFolderToolStripMenuItem_Click);
             // 
             // trainToolStripMenuItem
             // 
@@ -760,7 +760,7 @@ namespace facerec
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ComboBox comboBoxDir;
-        private System.Windows.Forms.ToolStripMenuItem testToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem selectFolderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem trainToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem2;

@@ -75,7 +75,7 @@ namespace facerec
 
         private ViewStates curViewState;
 
-        private bool selectionCencel = false;
+        private bool selectionCancel = false;
 
         private int frame;
 
@@ -368,7 +368,7 @@ namespace facerec
             }
         }
 
-        private void LoadPeopleList(string[] recongized, int faceNum)
+        private void LoadPeopleList(string[] recognized, int faceNum)
         {
             Log.WriteLine("LoadPeopleList " + faceNum);
             FaceRecW.Detection.Person[] people = _detection.GetFaces();
@@ -376,10 +376,10 @@ namespace facerec
 
             // Suggested names get a '?' prefix and are followed by a separator row. Each way of
             // tagging strips the '?' and tags nothing for the separator row.
-            if (recongized.Length > 0)
+            if (recognized.Length > 0)
             {
-                Log.Info("recognized " + recongized.Length);
-                foreach (string name in recongized)
+                Log.Info("recognized " + recognized.Length);
+                foreach (string name in recognized)
                 {
                     comboBoxNames.Items.Add("?" + name);
                 }
@@ -736,7 +736,7 @@ namespace facerec
         {
             // Set by pictureBoxAll_Click while it selects faces in code, so that those selections
             // do not open the name panel.
-            if (selectionCencel == true)
+            if (selectionCancel == true)
                 return;
 
             label2.Visible = false;
@@ -761,7 +761,7 @@ namespace facerec
         private void pictureBoxAll_Click(object sender, EventArgs e)
         {
              // remove event handler so it is not called after we programatically select the photo
-            selectionCencel = true;
+            selectionCancel = true;
 
             PictureBox pic = sender as PictureBox;
             if (pic == null)
@@ -791,7 +791,7 @@ namespace facerec
             }
             listViewFaces.Focus();
 
-            selectionCencel = false;
+            selectionCancel = false;
 
             // update the file name
             toolStripStatusFileName.Text = GetPhotoFileName(index);
@@ -851,9 +851,9 @@ namespace facerec
             // holds, so the end-of-folder dialog appears instead.
             if (index + PhotoWindowSize >= PhotoList.Count)
             {
-                FormEndOfFolder form2 = new FormEndOfFolder();
+                FormEndOfFolder form = new FormEndOfFolder();
 
-                DialogResult dr = form2.ShowDialog();
+                DialogResult dr = form.ShowDialog();
 
                 if (dr == DialogResult.OK)
                 {
@@ -923,7 +923,7 @@ namespace facerec
                 {
                     // ModifyingXMP is waited for before any rename, so it never works on a path
                     // that is about to move.
-                    IPTCRemoveKeywordMy(filename, FaceTags[faceIndex]);
+                    IPTCRemoveKeyword(filename, FaceTags[faceIndex]);
                 }
 
                 if (PhotoTag.Properties.Settings.Default.FileNameTag)
@@ -976,7 +976,7 @@ namespace facerec
 
             if (PhotoTag.Properties.Settings.Default.IPTCTag)
             {
-                IPTCAddKeywordMy(filename, tag);
+                IPTCAddKeyword(filename, tag);
  
             }
 
@@ -1057,28 +1057,28 @@ namespace facerec
             return "\"" + escaped + "\"";
         }
         
-        private void IPTCRemoveKeywordMy(string filename, string p)
+        private void IPTCRemoveKeyword(string filename, string keyword)
         {
             Log.WriteLine("tagging iptc: " + filename);
 
             string path = "ModifyingXMP.exe";
             
-            // The "r" verb removes keyword p, and "a" in IPTCAddKeywordMy adds it. The window is
+            // The "r" verb removes the keyword, and "a" in IPTCAddKeyword adds it. The window is
             // hidden and the call blocks until the tool exits.
-            ProcessStartInfo psi = new ProcessStartInfo(path, "r " + QuoteArgument(filename) + " " + QuoteArgument(p));
+            ProcessStartInfo psi = new ProcessStartInfo(path, "r " + QuoteArgument(filename) + " " + QuoteArgument(keyword));
             psi.WindowStyle = ProcessWindowStyle.Hidden;
 			Process modifyXmp = Process.Start(psi);
 			modifyXmp.WaitForExit();
 			modifyXmp.Close();
         }
 
-        private void IPTCAddKeywordMy(string filename, string p)
+        private void IPTCAddKeyword(string filename, string keyword)
         {
             Log.WriteLine("tagging iptc: " + filename);
 
             string path = "ModifyingXMP.exe";
 
-            ProcessStartInfo psi = new ProcessStartInfo(path, "a " + QuoteArgument(filename) + " " + QuoteArgument(p));
+            ProcessStartInfo psi = new ProcessStartInfo(path, "a " + QuoteArgument(filename) + " " + QuoteArgument(keyword));
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             Process modifyXmp = Process.Start(psi);
             modifyXmp.WaitForExit();
@@ -1098,8 +1098,8 @@ namespace facerec
                 return;
 
             TagCount = 0;
-            FormTrain form3 = new FormTrain(_detection);
-            form3.ShowDialog();
+            FormTrain form = new FormTrain(_detection);
+            form.ShowDialog();
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -1221,8 +1221,8 @@ namespace facerec
 
         private void CreateProfiles()
         {
-            FormTrain form3 = new FormTrain(_detection);
-            form3.ShowDialog();
+            FormTrain form = new FormTrain(_detection);
+            form.ShowDialog();
             TagCount = 0;
         }
 
@@ -1413,7 +1413,7 @@ namespace facerec
             Close();
             return false;
         }
-        private void testToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void selectFolderToolStripMenuItem_Click(object sender, EventArgs e)
         {
            
             SelectDirectory();
@@ -1427,8 +1427,8 @@ namespace facerec
 
         private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            FormAbout form8 = new FormAbout();
-            form8.ShowDialog();
+            FormAbout form = new FormAbout();
+            form.ShowDialog();
         }
 
         private void settingsToolStripMenuItem1_Click(object sender, EventArgs e)
