@@ -592,8 +592,6 @@ namespace facerec
 
                 // init photos
                 int start = index;
-                // Example: scaling a 3000x2000 photo to the 90 px box height gives ratio 0.045 and
-                // a size of 135x90.
                 int end = IndexEnd;
 
                 Log.Info("UpdatePhotoView: start = " + start + ", end = " + end + ", photolist count = " + PhotoList.Count + ", photosPictures = " + photosPictures.Length);
@@ -611,7 +609,8 @@ namespace facerec
                     Bitmap image = new Bitmap(photoFileName);
                     Log.Info("after 1");
 
-
+                    // Example: scaling a 3000x2000 photo to the 90 px box height gives ratio 0.045
+                    // and a size of 135x90.
                     double ratio = (double)pictureBox1.Size.Height/ image.Height;
                     Size newSize = new Size((int)(image.Width*ratio), pictureBox1.Size.Height);
 
@@ -631,7 +630,7 @@ namespace facerec
 
                     photosPictures[i - start].Tag = i;
 
-                    float  origToDispRatio = (float)resizedImage.Height / (float)photosPictures[i - start].Height;
+                    float  origToDispRatio = (float)resizedImage.Height / photosPictures[i - start].Height;
 
                     photosPictures[i - start].Width = System.Convert.ToInt32(resizedImage.Width / origToDispRatio);
 
@@ -806,7 +805,7 @@ namespace facerec
             Button button = buttonPool.Get(e.Item.Index);
             button.Text = e.Item.Text;
 
-            int x = (int) e.Item.Bounds.Left + ((e.Item.Bounds.Width - button.Width) / 2) + 20;
+            int x = e.Item.Bounds.Left + ((e.Item.Bounds.Width - button.Width) / 2) + 20;
 
             button.Location = new Point(x, e.Item.Bounds.Bottom - button.Height + 5 + listViewFaces.Top);
 
@@ -1324,7 +1323,7 @@ namespace facerec
                 }
 
                 // The copy is named by the current tick count.
-                string destFileName = _dataDir + "\\falsefaces\\" + DateTime.Now.Ticks.ToString();
+                string destFileName = _dataDir + FalseFacesDir + "\\" + DateTime.Now.Ticks.ToString();
 
                 int i = 0;
                 while (i < 100 && File.Exists(destFileName + ".jpg"))
